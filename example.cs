@@ -1,0 +1,3 @@
+#:project src/StickyItems
+// Does BepInEx's part: creates the plugin and enables it.
+new StickyItems.Plugin().OnEnable();
