@@ -37,7 +37,7 @@ namespace IL
 
 namespace MonoMod.Cil
 {
-    public enum MoveType { Before, AfterLabel }
+    public enum MoveType { Before, After }
 
     public class Label;
 

@@ -18,10 +18,10 @@ namespace StickyItems
         {
             Logger = base.Logger;
 
-            // Branch over the code preceding LoseAllGrasps() in Player.Stun
+            // Branch over the LoseAllGrasps() call in Player.Stun
             IL.Player.Stun += (il) => {
                 var c = new ILCursor(il);
-                c.GotoNext(MoveType.AfterLabel,
+                c.GotoNext(MoveType.After,
                     x => x.MatchLdarg(0),
                     x => x.MatchCallvirt<Creature>("LoseAllGrasps")
                 );
