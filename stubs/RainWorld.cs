@@ -39,19 +39,19 @@ namespace MonoMod.Cil
 {
     public enum MoveType { Before, After }
 
-    public class Label;
+    public class ILLabel;
 
     public class ILContext
     {
-        public Label DefineLabel() => new();
+        public ILLabel DefineLabel() => new();
     }
 
     public class ILCursor(ILContext context)
     {
         public void GotoNext(MoveType moveType, params Func<Instruction, bool>[] predicates) { }
         public void GotoPrev(MoveType moveType, params Func<Instruction, bool>[] predicates) { }
-        public void MarkLabel(Label label) { }
-        public void Emit(OpCode opCode, Label label) { }
+        public void MarkLabel(ILLabel label) { }
+        public void Emit(OpCode opCode, ILLabel label) { }
     }
 
     public static class Matching
