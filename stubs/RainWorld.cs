@@ -54,7 +54,7 @@ namespace MonoMod.Cil
         public void Emit(OpCode opCode, ILLabel label) { }
     }
 
-    public static class Matching
+    public static class ILPatternMatchingExt
     {
         public static bool MatchLdarg(this Instruction instruction, int index) => false;
         public static bool MatchCallvirt<T>(this Instruction instruction, string name) => false;
